@@ -234,7 +234,7 @@ namespace CSDisplay
         }
 
         public void showXml() {
-            TextBox tb = mainForm.XMLBox;
+            RichTextBox tb = mainForm.XMLBox;
             tb.Clear();
             StringWriter stringWritter = new StringWriter();
             XmlTextWriter xmlWritter = new XmlTextWriter(stringWritter);

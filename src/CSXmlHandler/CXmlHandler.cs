@@ -265,6 +265,7 @@ namespace CSXmlHandler
         writeCommInfo(i);
         writeExprInfo(i);
         writeIdInfo(i);
+        writeFuncInfo(i);
         writeLexInfo(i);
         writer.WriteEndElement();
       }
