@@ -19,6 +19,8 @@ namespace CSDirScanner
       // Changes the working directory for the whole process, which affects every later relative
       // path.
       Directory.SetCurrentDirectory(path);
+      // Each scan starts from an empty list, so a second call doesn't list the files twice.
+      list.Clear();
       // Searches all subdirectories, not just the top folder.
       string[] files = Directory.GetFiles(path, pattern, SearchOption.AllDirectories);
 
