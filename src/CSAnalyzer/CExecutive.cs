@@ -280,7 +280,7 @@ namespace CSAnalyzer
                 }
                 catch (Exception err)
                 {
-                    MessageBox.Show(err.Message.ToString(), "CSAnalyzer");
+                    MessageBox.Show(err.Message, "CSAnalyzer");
                     return;
                 }
                 FileListBox.Items.Clear();
@@ -311,7 +311,7 @@ namespace CSAnalyzer
             }
             catch (Exception err)
             {
-                MessageBox.Show(err.Message.ToString(), "CSAnalyzer");
+                MessageBox.Show(err.Message, "CSAnalyzer");
                 return;
             }
             if (input.getSrcFileList().Count <= 0)
@@ -344,7 +344,7 @@ namespace CSAnalyzer
                 }
                 catch (Exception err)
                 {
-                    MessageBox.Show(err.Message.ToString(), "CSAnalyzer");
+                    MessageBox.Show(err.Message, "CSAnalyzer");
                     return;
                 }
             }
@@ -386,7 +386,7 @@ namespace CSAnalyzer
             }
             catch (Exception err)
             {
-                MessageBox.Show(err.Message.ToString(), "CSAnalyzer");
+                MessageBox.Show(err.Message, "CSAnalyzer");
                 return;
             }
             MessageBox.Show("Results saved in " + output.dstPath, "CSAnalyzer");
@@ -429,7 +429,7 @@ namespace CSAnalyzer
                 }
                 catch (Exception err)
                 {
-                    MessageBox.Show(err.Message.ToString(), "CSAnalyzer");
+                    MessageBox.Show(err.Message, "CSAnalyzer");
                     return;
                 }
                 DstPathBox.Text = output.dstPath;
