@@ -153,7 +153,7 @@ namespace CSDisplay
             tNode.ToolTipText += (lexStat.indentFailList.Count == 0 ? "No" : lexStat.indentFailList.Count.ToString()) + " indent failures\n";
             tNode.ToolTipText += (lexStat.outdentFailList.Count == 0 ? "No" : lexStat.outdentFailList.Count.ToString()) + " outdent failures";
             lexNodeCollectionPro.Add(tNode);
-            TreeNodeCollection tnc_1 = tNode.Nodes;
+            TreeNodeCollection scopeNodes = tNode.Nodes;
             // Indices 3 and 2 select the group and entry images; passing the same index twice
             // keeps the icon unchanged when the node is selected.
             TreeNode fNode = new TreeNode(
@@ -161,27 +161,25 @@ namespace CSDisplay
                        3, 3
                     );
             fNode.ToolTipText = (lexStat.indentFailList.Count == 0 ? "No" : lexStat.indentFailList.Count.ToString()) + " indent failures";
-            tnc_1.Add(fNode);
-            TreeNodeCollection tnc_2 = fNode.Nodes;
-            foreach (String item_1 in lexStat.indentFailList)
+            scopeNodes.Add(fNode);
+            TreeNodeCollection indentNodes = fNode.Nodes;
+            foreach (String indentFail in lexStat.indentFailList)
             {
-                TreeNode ifNode = new TreeNode(item_1, 2, 2);
-                tnc_2.Add(ifNode);
+                TreeNode ifNode = new TreeNode(indentFail, 2, 2);
+                indentNodes.Add(ifNode);
             }
-            // This is the same collection as tnc_1, so the outdent group becomes a sibling placed
-            // after the indent group.
-            TreeNodeCollection tnc_3 = tNode.Nodes;
             TreeNode ofNode = new TreeNode(
                    String.Format("Outdent Failure  x  {0}", lexStat.outdentFailList.Count),
                        3, 3
                     );
             ofNode.ToolTipText = (lexStat.outdentFailList.Count == 0 ? "No" : lexStat.outdentFailList.Count.ToString()) + " outdent failures";
-            tnc_3.Add(ofNode);
-            TreeNodeCollection tnc_4 = ofNode.Nodes;
-            foreach (String item_2 in lexStat.outdentFailList)
+            // The outdent group is a sibling placed after the indent group.
+            scopeNodes.Add(ofNode);
+            TreeNodeCollection outdentNodes = ofNode.Nodes;
+            foreach (String outdentFail in lexStat.outdentFailList)
             {
-                TreeNode ifNode = new TreeNode(item_2, 2, 2);
-                tnc_4.Add(ifNode);
+                TreeNode ofItemNode = new TreeNode(outdentFail, 2, 2);
+                outdentNodes.Add(ofItemNode);
             }
         }
 
