@@ -2,7 +2,6 @@
 // CFuncDet.cs - Detects functions, their size and cyclomatic complexity //
 ///////////////////////////////////////////////////////////////////////////
 
-using System;
 using CSSemi;
 using CSGrammar;
 
@@ -65,7 +64,7 @@ namespace CSDetector
             if (se[se.count - 1] != "{" || paren == 0 || paren >= se.count)
                 return false;
             string name = se[paren - 1];
-            return (Char.IsLetter(name[0]) || name[0] == '_') && !CIdentDet.isKeyword(name)
+            return CIdentDet.isIdentifier(name)
                 && grammar.find("=") > paren && grammar.find("=>") > paren && grammar.find("new") > paren;
         }
 
